@@ -51,6 +51,11 @@ namespace LANNOLOR.Chart
 		private readonly Stopwatch _stopwatch = new Stopwatch();
 
 		/// <summary>
+		/// The minor tick count an axis draws when its tickmarks are not user-defined.
+		/// </summary>
+		private const int AutomaticMinorTickCount = 3;
+
+		/// <summary>
 		/// Initializes a new instance of the <see cref="ChartControl"/> class.
 		/// </summary>
 		public ChartControl()
@@ -97,6 +102,18 @@ namespace LANNOLOR.Chart
 			this.Chart.BeforeDraw += Chart_BeforeDraw;
 			this.Chart.AfterDraw += Chart_AfterDraw;
 			this.Chart.BeforeDrawSeries += Chart_BeforeDrawSeries;
+			this.Chart.Axes.Left.GetAxisDrawLabel += (sender, e) => this.GetAxisDrawLabel(VerticalAxis.Left, e);
+			this.Chart.Axes.Right.GetAxisDrawLabel += (sender, e) => this.GetAxisDrawLabel(VerticalAxis.Right, e);
+		}
+
+		/// <summary>
+		/// Formats a vertical axis' label by the Y-axis style of that axis, if there is one.
+		/// </summary>
+		private void GetAxisDrawLabel(VerticalAxis verticalAxis, GetAxisDrawLabelEventArgs e)
+		{
+			var yaxis = this.ChartStyle.YAxisList.FirstOrDefault(y => y.VerticalAxis == verticalAxis);
+			if (yaxis != null)
+				this.GetAxisDrawLabel(yaxis, e);
 		}
 
 		private void Chart_BeforeDrawSeries(object sender, Graphics3D g)
@@ -659,6 +676,12 @@ namespace LANNOLOR.Chart
 			stylePresenter.GridStyleChanged += this.GridStyle_PropertyChanged;
 			stylePresenter.LegendChanged += this.Legend_PropertyChanged;
 			stylePresenter.PanelStyleChanged += this.Panel_PropertyChanged;
+			foreach (var yaxis in stylePresenter.ChartStyle.YAxisList)
+			{
+				yaxis.PropertyChanged += this.YAxis_PropertyChanged;
+			}
+			stylePresenter.ChartStyle.XAxis.PropertyChanged += this.XAxis_PropertyChanged;
+			stylePresenter.SeriesStyleCurrentChanged += this.StylePresenter_SeriesStyleCurrentChanged;
 		}
 
 		/// <summary>
@@ -915,8 +938,153 @@ namespace LANNOLOR.Chart
 				case "Alignment":
 					this.Chart.Legend.Alignment = tchartLegend.Alignment;
 					return;
+
+				case "MarginHorizontal":
+					this.Chart.Legend.HorizMargin = tchartLegend.MarginHorizontal;
+					return;
+
+				case "MarginVertical":
+					this.Chart.Legend.VertMargin = tchartLegend.MarginVertical;
+					return;
 			}
 			throw new ArgumentException(string.Format("Property {0} is not handled", e.PropertyName));
+		}
+
+		private void YAxis_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			var yaxis = (YAxis)sender;
+			var axis = yaxis.VerticalAxis == VerticalAxis.Right ? this.Chart.Axes.Right : this.Chart.Axes.Left;
+
+			switch (e.PropertyName)
+			{
+				case "IntervalFrom":
+				case "IntervalTo":
+					axis.SetMinMax(yaxis.IntervalFrom, yaxis.IntervalTo);
+					return;
+
+				case "Inverted":
+					axis.Inverted = yaxis.Inverted;
+					return;
+
+				case "IntervalMargin":
+					axis.MinimumOffset = yaxis.IntervalMargin;
+					axis.MaximumOffset = yaxis.IntervalMargin;
+					return;
+
+				case "TickmarksUserDefined":
+				case "TickmarksMajorSpan":
+				case "TickmarksMinorCount":
+					// Without user-defined tickmarks the axis picks its own.
+					axis.Increment = yaxis.TickmarksUserDefined ? yaxis.TickmarksMajorSpan : 0;
+					axis.MinorTickCount = yaxis.TickmarksUserDefined ? yaxis.TickmarksMinorCount : AutomaticMinorTickCount;
+					return;
+
+				case "LabelFont":
+					axis.Labels.Font = new ChartFont(this.Chart.Chart, yaxis.LabelFont) { SizeFloat = yaxis.LabelFont.Size };
+					return;
+
+				case "LabelSize":
+					axis.Labels.CustomSize = yaxis.LabelSize;
+					return;
+
+				case "LabelDecimalCount":
+				case "LabelUse1000Separator":
+					// The labels are formatted by GetAxisDrawLabel when the chart is drawn.
+					this.Chart.Invalidate();
+					return;
+
+				case "TitleVisible":
+					axis.Title.Visible = yaxis.TitleVisible;
+					return;
+
+				case "TitleText":
+					axis.Title.Text = yaxis.TitleText;
+					return;
+
+				case "TitleFont":
+					axis.Title.Font = new ChartFont(this.Chart.Chart, yaxis.TitleFont) { SizeFloat = yaxis.TitleFont.Size };
+					return;
+
+				case "TitleUserDefined":
+					// Only unlocks the title text box of the Y-Axis tab.
+					return;
+
+				case "GridHorizontalLinesVisible":
+					axis.Grid.Visible = yaxis.GridHorizontalLinesVisible;
+					return;
+			}
+			throw new ArgumentException(string.Format("Property {0} is not handled", e.PropertyName));
+		}
+
+		private void XAxis_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			var xaxis = this.ChartStyle.XAxis;
+			var axis = this.Chart.Axes.Bottom;
+
+			switch (e.PropertyName)
+			{
+				case "IntervalFrom":
+				case "IntervalTo":
+					axis.SetMinMax(xaxis.IntervalFrom, xaxis.IntervalTo);
+					this.UpdateChartExtent();
+					return;
+
+				case "TickmarksUserDefined":
+				case "TickmarksMajorSpan":
+				case "TickmarksMinorCount":
+					axis.Increment = xaxis.TickmarksUserDefined ? xaxis.TickmarksMajorSpan : 0;
+					axis.MinorTickCount = xaxis.TickmarksUserDefined ? xaxis.TickmarksMinorCount : AutomaticMinorTickCount;
+					return;
+
+				case "LabelFont":
+					axis.Labels.Font = new ChartFont(this.Chart.Chart, xaxis.LabelFont) { SizeFloat = xaxis.LabelFont.Size };
+					return;
+
+				case "LabelOrientation":
+					axis.Labels.Angle = xaxis.LabelOrientation == Orientation.Vertical ? 90 : 0;
+					return;
+
+				case "LabelSize":
+					axis.Labels.CustomSize = xaxis.LabelSize;
+					return;
+
+				case "TitleVisible":
+					axis.Title.Visible = xaxis.TitleVisible;
+					return;
+
+				case "TitleText":
+					axis.Title.Text = xaxis.TitleText;
+					return;
+
+				case "TitleFont":
+					axis.Title.Font = new ChartFont(this.Chart.Chart, xaxis.TitleFont) { SizeFloat = xaxis.TitleFont.Size };
+					return;
+			}
+			throw new ArgumentException(string.Format("Property {0} is not handled", e.PropertyName));
+		}
+
+		private void StylePresenter_SeriesStyleCurrentChanged(object sender, EventArgs e)
+		{
+			var seriesStyle = sender as SeriesStyle;
+			if (seriesStyle == null)
+				return;
+			// Later edits of the current style reach its line as well.
+			seriesStyle.PropertyChanged -= this.SeriesStyle_PropertyChanged;
+			seriesStyle.PropertyChanged += this.SeriesStyle_PropertyChanged;
+			this.SeriesStyle_PropertyChanged(seriesStyle, null);
+		}
+
+		private void SeriesStyle_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			// PlotSeries adds series styles and lines in step, so position i of the collection
+			// belongs to Chart.Series[i].
+			var seriesStyle = (SeriesStyle)sender;
+			var index = this.ChartStyle.SeriesStyleCollection.IndexOf(seriesStyle);
+			var line = index >= 0 && index < this.Chart.Series.Count ? this.Chart.Series[index] as DataLine : null;
+			if (line == null)
+				return;
+			line.Style.Assign(seriesStyle);
+			line.RefreshStyle();
 		}
 
 		private void Panel_PropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Steema.TeeChart.Styles;
 using Steema.TeeChart;
-using Steema.TeeChart.Tools;
 using System.Runtime.CompilerServices;
 
 namespace LANNOLOR.Chart

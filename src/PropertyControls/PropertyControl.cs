@@ -116,6 +116,11 @@ namespace LANNOLOR.Chart.PropertyControls
 
             // The loaded style also gets the current data range before it is copied in.
             var cs = PropertyIoHelper.Read(openFileDialog.FileName);
+            // The file holds no series styles, so the chart's own are carried over.
+            foreach (var seriesStyle in _stylePresenter.ChartStyle.SeriesStyleCollection)
+            {
+                cs.SeriesStyleCollection.Add(seriesStyle);
+            }
             FitStyle(cs);
             _stylePresenter.ChartStyle.Assign(cs);
         }

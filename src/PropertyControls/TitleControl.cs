@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using LANNOLOR.Chart.Series;
 
 namespace LANNOLOR.Chart.PropertyControls
 {
