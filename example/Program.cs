@@ -39,10 +39,10 @@ namespace LANNOLOR.Chart.Example
 
             var start = new DateTime(2026, 1, 1).ToOADate();
             var days = Enumerable.Range(0, 90).Select(i => start + i).ToArray();
-            Plot(upper, "Temperature", "degC", days, i => 12 + 8 * Math.Sin(i / 9.0), false);
-            Plot(upper, "Humidity", "%", days, i => 60 + 20 * Math.Cos(i / 7.0), true);
-            Plot(lower, "Pressure", "hPa", days, i => 1013 + 12 * Math.Sin(i / 5.0), false);
-            Plot(lower, "Wind", "m/s", days, i => 6 + 4 * Math.Cos(i / 4.0), true);
+            Plot(upper, "Temperature", "degC", days, i => 12 + 8 * Math.Sin(i / 9.0), false, 0);
+            Plot(upper, "Humidity", "%", days, i => 60 + 20 * Math.Cos(i / 7.0), true, 0);
+            Plot(lower, "Pressure", "hPa", days, i => 1013 + 12 * Math.Sin(i / 5.0), false, 0);
+            Plot(lower, "Wind", "m/s", days, i => 6 + 4 * Math.Cos(i / 4.0), true, 1);
 
             upper.ChartStyle.TableOfContent = tableOfContent;
             foreach (var seriesStyle in upper.ChartStyle.SeriesStyleCollection)
@@ -53,9 +53,10 @@ namespace LANNOLOR.Chart.Example
         }
 
         /// <summary>
-        /// Plots one series over the given days; withGap leaves a gap of NullValue in its middle.
+        /// Plots one series over the given days on the left (0) or right (1) axis; withGap leaves a
+        /// gap of NullValue in its middle.
         /// </summary>
-        private static void Plot(ChartControl chart, string name, string unit, double[] days, Func<int, double> value, bool withGap)
+        private static void Plot(ChartControl chart, string name, string unit, double[] days, Func<int, double> value, bool withGap, int yaxis)
         {
             var data = new SeriesData
             {
@@ -66,7 +67,7 @@ namespace LANNOLOR.Chart.Example
                 XValues = days,
                 YValues = days.Select((d, i) => withGap && i >= 40 && i < 50 ? NullValue : value(i)).ToArray()
             };
-            chart.PlotSeries(data, new SeriesStyle { Name = data.Title });
+            chart.PlotSeries(data, new SeriesStyle { Name = data.Title, YAxis = yaxis });
         }
     }
 }

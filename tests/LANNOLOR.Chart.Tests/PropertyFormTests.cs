@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using DevExpress.XtraVerticalGrid;
 using LANNOLOR.Chart.PropertyControls;
 using LANNOLOR.Chart.TOC;
@@ -30,9 +31,24 @@ namespace LANNOLOR.Chart.Tests
             return form;
         }
 
+        /// <summary>
+        /// Selects the tab holding a control of type T, as the user does, and gives that control.
+        /// </summary>
         private T Tab<T>() where T : Control
         {
-            return _propertyControl.XtraTabControl.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<T>()).Single();
+            var page = _propertyControl.XtraTabControl.TabPages.Cast<XtraTabPage>().Single(p => p.Controls.OfType<T>().Any());
+            _propertyControl.XtraTabControl.SelectedTabPage = page;
+            return page.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>
+        /// Clicks a button of the Tools tab.
+        /// </summary>
+        private void ClickTool(string name)
+        {
+            _propertyControl.XtraTabControl.SelectedTabPage = Find<XtraTabPage>(_propertyControl, "tabPageTools");
+            Find<SimpleButton>(_propertyControl, name).PerformClick();
+            Application.DoEvents();
         }
 
         private Line Line(int index)
@@ -150,11 +166,13 @@ namespace LANNOLOR.Chart.Tests
             Upper.ChartStyle.TableOfContent = tableOfContent;
             tableOfContent.StyleAppeareanceList.AddRange(Upper.ChartStyle.SeriesStyleCollection.Select(s => s.AsStyleAppearance()));
             ((StyleAppearance)tableOfContent.StyleAppeareanceList[0]).Title = "Old";
+            var flow = (DataLine)Line(0);
+            flow.Style.LineWidth = 5;
+            flow.RefreshStyle();
             OpenProperties();
-            Upper.ChartStyle.SeriesStyleCollection[0].LineWidth = 5;
 
             AnswerMessageBox("Yes");
-            Find<SimpleButton>(_propertyControl, "simpleButtonDefault").PerformClick();
+            ClickTool("simpleButtonDefault");
 
             Assert.Equal(1, Line(0).LinePen.Width);
             Assert.Equal("Flow", Line(0).Title);
@@ -170,7 +188,7 @@ namespace LANNOLOR.Chart.Tests
             OpenProperties();
 
             AnswerFileDialog(file);
-            Find<SimpleButton>(_propertyControl, "simpleButtonReadFile").PerformClick();
+            ClickTool("simpleButtonReadFile");
 
             Assert.Equal("From file", Upper.Chart.Header.Text);
             Assert.True(Upper.Chart.SubHeader.Visible);
@@ -187,7 +205,7 @@ namespace LANNOLOR.Chart.Tests
             OpenProperties();
 
             AnswerFileDialog(file);
-            Find<SimpleButton>(_propertyControl, "simpleButtonWriteFile").PerformClick();
+            ClickTool("simpleButtonWriteFile");
 
             Assert.Equal("Saved", PropertyIoHelper.Read(file).TitleText);
             File.Delete(file);
@@ -197,7 +215,7 @@ namespace LANNOLOR.Chart.Tests
         public void AllPropertiesGridSetsTheBottomAxisRange()
         {
             OpenProperties();
-            var grid = Find<PropertyGridControl>(_propertyControl, "propertyGridControl1");
+            var grid = Tab<PropertyGridControl>();
             var xaxis = TypeDescriptor.GetProperties(grid.SelectedObject)["XAxis"].GetValue(grid.SelectedObject);
 
             TypeDescriptor.GetProperties(xaxis)["IntervalFrom"].SetValue(xaxis, 12.0);
