@@ -974,13 +974,11 @@ namespace LANNOLOR.Chart
 				case "TickmarksUserDefined":
 				case "TickmarksMajorSpan":
 				case "TickmarksMinorCount":
-					// Without user-defined tickmarks the axis picks its own.
-					axis.Increment = yaxis.TickmarksUserDefined ? yaxis.TickmarksMajorSpan : 0;
-					axis.MinorTickCount = yaxis.TickmarksUserDefined ? yaxis.TickmarksMinorCount : AutomaticMinorTickCount;
+					SetTickmarks(axis, yaxis.TickmarksUserDefined, yaxis.TickmarksMajorSpan, yaxis.TickmarksMinorCount);
 					return;
 
 				case "LabelFont":
-					axis.Labels.Font = new ChartFont(this.Chart.Chart, yaxis.LabelFont) { SizeFloat = yaxis.LabelFont.Size };
+					axis.Labels.Font = this.ChartFontOf(yaxis.LabelFont);
 					return;
 
 				case "LabelSize":
@@ -1002,7 +1000,7 @@ namespace LANNOLOR.Chart
 					return;
 
 				case "TitleFont":
-					axis.Title.Font = new ChartFont(this.Chart.Chart, yaxis.TitleFont) { SizeFloat = yaxis.TitleFont.Size };
+					axis.Title.Font = this.ChartFontOf(yaxis.TitleFont);
 					return;
 
 				case "TitleUserDefined":
@@ -1032,12 +1030,11 @@ namespace LANNOLOR.Chart
 				case "TickmarksUserDefined":
 				case "TickmarksMajorSpan":
 				case "TickmarksMinorCount":
-					axis.Increment = xaxis.TickmarksUserDefined ? xaxis.TickmarksMajorSpan : 0;
-					axis.MinorTickCount = xaxis.TickmarksUserDefined ? xaxis.TickmarksMinorCount : AutomaticMinorTickCount;
+					SetTickmarks(axis, xaxis.TickmarksUserDefined, xaxis.TickmarksMajorSpan, xaxis.TickmarksMinorCount);
 					return;
 
 				case "LabelFont":
-					axis.Labels.Font = new ChartFont(this.Chart.Chart, xaxis.LabelFont) { SizeFloat = xaxis.LabelFont.Size };
+					axis.Labels.Font = this.ChartFontOf(xaxis.LabelFont);
 					return;
 
 				case "LabelOrientation":
@@ -1057,10 +1054,24 @@ namespace LANNOLOR.Chart
 					return;
 
 				case "TitleFont":
-					axis.Title.Font = new ChartFont(this.Chart.Chart, xaxis.TitleFont) { SizeFloat = xaxis.TitleFont.Size };
+					axis.Title.Font = this.ChartFontOf(xaxis.TitleFont);
 					return;
 			}
 			throw new ArgumentException(string.Format("Property {0} is not handled", e.PropertyName));
+		}
+
+		/// <summary>
+		/// Applies user-defined tickmarks to an axis; without them the axis picks its own.
+		/// </summary>
+		private static void SetTickmarks(Axis axis, bool userDefined, double majorSpan, int minorCount)
+		{
+			axis.Increment = userDefined ? majorSpan : 0;
+			axis.MinorTickCount = userDefined ? minorCount : AutomaticMinorTickCount;
+		}
+
+		private ChartFont ChartFontOf(Font font)
+		{
+			return new ChartFont(this.Chart.Chart, font) { SizeFloat = font.Size };
 		}
 
 		private void StylePresenter_SeriesStyleCurrentChanged(object sender, EventArgs e)

@@ -123,8 +123,10 @@ namespace Steema.TeeChart
             subHeaderBox = TitleBox(g, SubHeader, ref c);
             Legend.Place(g, ref c);
             foreach (var axis in Axes.All) axis.Measure(g, c);
-            int left = Math.Max(Axes.Left.Space, Math.Max(Axes.Bottom.Overhang, Axes.Top.Overhang));
-            int right = Math.Max(Axes.Right.Space, Math.Max(Axes.Bottom.Overhang, Axes.Top.Overhang));
+            // The plot's width does not follow the bottom labels, so a new bottom range keeps its pixels
+            // (neighbour charts align their bottom axes by them); end labels may reach into the margins.
+            int left = Math.Max(Axes.Left.Space, MinPlot);
+            int right = Math.Max(Axes.Right.Space, MinPlot);
             int top = Math.Max(Axes.Top.Space, Math.Max(Axes.Left.Overhang, Axes.Right.Overhang));
             int bottom = Math.Max(Axes.Bottom.Space, Math.Max(Axes.Left.Overhang, Axes.Right.Overhang));
             return new Rectangle(c.Left + left, c.Top + top,

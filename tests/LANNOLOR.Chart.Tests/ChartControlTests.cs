@@ -132,6 +132,32 @@ namespace LANNOLOR.Chart.Tests
         }
 
         [Fact]
+        public void UpdatingTheExtentAlignsOptedInNeighboursAndTellsListeners()
+        {
+            var panelSizeChanged = 0;
+            var panOrZoomed = 0;
+            Upper.ChartPanelSizeChanged += (sender, e) => panelSizeChanged++;
+            Upper.PanOrZoomed += (sender, e) => panOrZoomed++;
+
+            Lower.Chart.Axes.Bottom.SetMinMax(0, 100);
+            Upper.UpdateChartPanelExtent();
+            Assert.Equal(1, panelSizeChanged);
+            AssertBottomAxesAligned();
+
+            Lower.Chart.Axes.Bottom.SetMinMax(0, 100);
+            Upper.UpdateChartExtent();
+            Assert.Equal(1, panOrZoomed);
+            Assert.Single(Upper.Chart.Zoom.HistorySteps);
+            AssertBottomAxesAligned();
+
+            // A neighbour that does not opt in keeps its own axis.
+            Lower.DoesSynchronizeNeighbor = false;
+            Lower.Chart.Axes.Bottom.SetMinMax(0, 100);
+            Upper.UpdateChartPanelExtent();
+            Assert.Equal(new[] { 0.0, 100.0 }, Bottom(Lower));
+        }
+
+        [Fact]
         public void SnapshotsResumeAllAxesOrTheBottomOnly()
         {
             var before = Upper.CreateSnapShot();

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
+using System.Linq;
 using LANNOLOR.Chart.TOC.Interface;
 using Steema.TeeChart.Styles;
 using Xunit;
@@ -49,6 +50,44 @@ namespace LANNOLOR.Chart.Tests
 
             Assert.Throws<KeyNotFoundException>(() => PropertyIoHelper.Read(file));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void ChartStyleAssignsAndTellsOfSequenceChanges()
+        {
+            var series = new SeriesStyle { Name = "A" };
+            var source = new ChartStyle { TitleText = "T" };
+            source.SeriesStyleCollection.Add(series);
+            source.Legend.MarginVertical = 7;
+            source.YAxisList[0].LabelDecimalCount = 5;
+            var target = new ChartStyle();
+
+            target.Assign(source);
+            Assert.Equal("T", target.TitleText);
+            Assert.Same(series, target.SeriesStyleCollection.Single());
+            Assert.Equal(7, target.Legend.MarginVertical);
+            Assert.Equal(5, target.YAxisList[0].LabelDecimalCount);
+
+            object sender = null;
+            SeriesSequenceEventArgs args = null;
+            target.SequenceChanged += (s, e) => { sender = s; args = e; };
+            target.NotifySequenceChanged(series, 2, 1);
+            Assert.Same(series, sender);
+            Assert.True(args.MoveUp);
+            Assert.False(args.MoveDown);
+        }
+
+        [Fact]
+        public void GridLineColourRoundTripsThroughItsString()
+        {
+            var grid = new GridStyle { LineColor = Color.FromArgb(128, 1, 2, 3) };
+            var copy = new GridStyle { LineColorString = grid.LineColorString };
+            Assert.Equal(grid.LineColor.ToArgb(), copy.LineColor.ToArgb());
+
+            copy.LineColorString = "Red";
+            Assert.Equal(Color.Red, copy.LineColor);
+            var dark = ChartHelper.GetRandomColor(true);
+            Assert.True(0.2126 * dark.R + 0.7152 * dark.G + 0.0722 * dark.B < 127.5);
         }
 
         [Fact]
