@@ -50,6 +50,9 @@ namespace LANNOLOR.Chart.Example
                 tableOfContent.StyleAppeareanceList.Add(seriesStyle.AsStyleAppearance());
             }
             tableOfContent.UpdateContent();
+
+            // Aligns the neighbour charts' bottom axes once their sizes are final.
+            Shown += (sender, e) => upper.UpdateChartPanelExtent();
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace LANNOLOR.Chart.PropertyControls
 
         private void ComboBoxEditSeries_SelectedValueChanged(object sender, EventArgs e)
         {
-            var index = comboBoxEditSeries.Properties.Items.IndexOf(comboBoxEditSeries.EditValue);
+            var index = comboBoxEditSeries.EditValue == null ? -1 : comboBoxEditSeries.Properties.Items.IndexOf(comboBoxEditSeries.EditValue);
             if (index < 0)
                 return;
             StylePresenter.SeriesStyleCurrent = StylePresenter.ChartStyle.SeriesStyleCollection[index];

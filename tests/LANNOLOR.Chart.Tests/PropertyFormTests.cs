@@ -212,6 +212,31 @@ namespace LANNOLOR.Chart.Tests
         }
 
         [Fact]
+        public void DefaultsAndReadFromFileFinishWithAPickedSeries()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfs");
+            Upper.ChartStyle.TitleText = "Saved";
+            var level = (DataLine)Line(1);
+            level.Style.LineWidth = 5;
+            level.RefreshStyle();
+            OpenProperties();
+            AnswerFileDialog(file);
+            ClickTool("simpleButtonWriteFile");
+
+            Tab<ItemsControl>();
+            Find<ComboBoxEdit>(_propertyControl, "comboBoxEditSeries").SelectedIndex = 1;
+            AnswerMessageBox("Yes");
+            ClickTool("simpleButtonDefault");
+            AnswerFileDialog(file);
+            ClickTool("simpleButtonReadFile");
+
+            Assert.Equal(1, Line(1).LinePen.Width);
+            Assert.Equal("Saved", Upper.Chart.Header.Text);
+            Assert.Equal(Upper.Chart.Series.Count, Upper.ChartStyle.SeriesStyleCollection.Count);
+            File.Delete(file);
+        }
+
+        [Fact]
         public void AllPropertiesGridSetsTheBottomAxisRange()
         {
             OpenProperties();
