@@ -356,9 +356,12 @@ namespace LANNOLOR.Chart
 			line.YAxisMargin = data.YAxisMargin;
 			line.Style.Assign(style);
 			line.RefreshStyle();
-			// The index assumes the line is the last series, which holds for a newly added line.
-			style.DrawingIndex = this.Chart.Series.Count - 1;
-			this.ChartStyle.SeriesStyleCollection.Add(style);
+			// A replotted line keeps its position, and its style replaces the one held there.
+			style.DrawingIndex = this.Chart.Series.IndexOf(line);
+			if (style.DrawingIndex < this.ChartStyle.SeriesStyleCollection.Count)
+				this.ChartStyle.SeriesStyleCollection[style.DrawingIndex] = style;
+			else
+				this.ChartStyle.SeriesStyleCollection.Add(style);
 		}
 
 		/// <summary>
@@ -384,14 +387,14 @@ namespace LANNOLOR.Chart
 				}
 
 				var seriesData = dataLine.Tag as SeriesData;
-				if (seriesData == null)
+				// Y values equal to NullValue are gaps, not data; a series with no points has no extent.
+				var yValues = seriesData == null ? new double[0] : seriesData.YValues.Where(y => !y.Equals(seriesData.NullValue)).ToArray();
+				if (seriesData == null || seriesData.XValues.Length == 0 || yValues.Length == 0)
 				{
 					numberOfSeriesNotVisible++;
 					continue;
 				}
 
-				// Min and Max throw on empty sequences, so a visible series with no points raises
-				// here.
 				xUpperBoundSmallestSeries = Math.Min(xUpperBoundSmallestSeries, seriesData.XValues.Min());
 				xLowerBoundLargestSeries = Math.Max(xLowerBoundLargestSeries, seriesData.XValues.Max());
 
@@ -399,12 +402,12 @@ namespace LANNOLOR.Chart
 				switch (dataLine.VertAxis)
 				{
 					case VerticalAxis.Left:
-						leftYMin = Math.Min(leftYMin, seriesData.YValues.Min());
-						leftYMax = Math.Max(leftYMax, seriesData.YValues.Max());
+						leftYMin = Math.Min(leftYMin, yValues.Min());
+						leftYMax = Math.Max(leftYMax, yValues.Max());
 						break;
 					case VerticalAxis.Right:
-						rightYMin = Math.Min(rightYMin, seriesData.YValues.Min());
-						rightYMax = Math.Max(rightYMax, seriesData.YValues.Max());
+						rightYMin = Math.Min(rightYMin, yValues.Min());
+						rightYMax = Math.Max(rightYMax, yValues.Max());
 						break;
 				}
 			}
@@ -672,14 +675,18 @@ namespace LANNOLOR.Chart
 		public void AssignPropertyChangedEvents(StylePresenter stylePresenter)
 		{
 			this._stylePresenter = stylePresenter;
+			// Each dialog hands the same ChartStyle again, so its handlers are attached only once.
+			stylePresenter.ChartStyle.PropertyChanged -= this.ChartStyle_PropertyChanged;
 			stylePresenter.ChartStyle.PropertyChanged += this.ChartStyle_PropertyChanged;
 			stylePresenter.GridStyleChanged += this.GridStyle_PropertyChanged;
 			stylePresenter.LegendChanged += this.Legend_PropertyChanged;
 			stylePresenter.PanelStyleChanged += this.Panel_PropertyChanged;
 			foreach (var yaxis in stylePresenter.ChartStyle.YAxisList)
 			{
+				yaxis.PropertyChanged -= this.YAxis_PropertyChanged;
 				yaxis.PropertyChanged += this.YAxis_PropertyChanged;
 			}
+			stylePresenter.ChartStyle.XAxis.PropertyChanged -= this.XAxis_PropertyChanged;
 			stylePresenter.ChartStyle.XAxis.PropertyChanged += this.XAxis_PropertyChanged;
 			stylePresenter.SeriesStyleCurrentChanged += this.StylePresenter_SeriesStyleCurrentChanged;
 		}
@@ -1193,67 +1200,75 @@ namespace LANNOLOR.Chart
 
 		private void miSave_Click(object sender, EventArgs e)
 		{
-			var dialog = new SaveFileDialog
+			using (var dialog = new SaveFileDialog
 			{
 				Title = Properties.Resources.TitleSaveImage,
 				Filter = Properties.Resources.FileFilterPng + "|" + Properties.Resources.FileFilterJpg + "|" + Properties.Resources.FileFilterTif + "|" + Properties.Resources.FileFilterGif + "|" + Properties.Resources.FileFilterBmp + "|" + Properties.Resources.FileFilterEmf,
 				FilterIndex = 1
-			};
-			if (dialog.ShowDialog() != DialogResult.OK)
+			})
 			{
-				return;
+				if (dialog.ShowDialog() != DialogResult.OK)
+				{
+					return;
+				}
+				//It is not clear why this "BufferStyle = BufferStyle.None" is needed but the resulting PNG is missing pixels with
+				//the backgroundcolor of the plot surface in some places (i.e. transparent where it should have a color)
+				var bs = this.chart1.Graphics3D.BufferStyle;
+				this.chart1.Graphics3D.BufferStyle = BufferStyle.None;
+				var outFile = dialog.FileName;
+				var fInfo = new FileInfo(outFile);
+				// The extension chosen in the dialog selects the exporter; an unmatched extension
+				// writes nothing.
+				var extension = fInfo.Extension.ToLower();
+				// The buffer style is restored even when an export fails.
+				try
+				{
+					switch (extension)
+					{
+						case ".png":
+							this.chart1.Export.Image.PNG.Save(outFile);
+							break;
+
+						case ".jpg":
+						case ".jpeg":
+							this.chart1.Export.Image.JPEG.Save(outFile);
+							break;
+
+						case ".tif":
+						case ".tiff":
+							this.chart1.Export.Image.TIFF.Save(outFile);
+							break;
+
+						case ".gif":
+							this.chart1.Export.Image.GIF.Save(outFile);
+							break;
+
+						case ".bmp":
+							this.chart1.Export.Image.Bitmap.Save(outFile);
+							break;
+
+						case ".pdf":
+							this.chart1.Export.Image.PDF.Save(outFile);
+							break;
+
+						case ".emf":
+							this.chart1.Export.Image.Metafile.Save(outFile);
+							break;
+
+						case ".eps":
+							this.chart1.Export.Image.EPS.Save(outFile);
+							break;
+
+						case ".svg":
+							this.chart1.Export.Image.SVG.Save(outFile);
+							break;
+					}
+				}
+				finally
+				{
+					this.chart1.Graphics3D.BufferStyle = bs;
+				}
 			}
-			//It is not clear why this "BufferStyle = BufferStyle.None" is needed but the resulting PNG is missing pixels with
-			//the backgroundcolor of the plot surface in some places (i.e. transparent where it should have a color)
-			var bs = this.chart1.Graphics3D.BufferStyle;
-			this.chart1.Graphics3D.BufferStyle = BufferStyle.None;
-			var outFile = dialog.FileName;
-			var fInfo = new FileInfo(outFile);
-			// The extension chosen in the dialog selects the exporter; an unmatched extension
-			// writes nothing.
-			var extension = fInfo.Extension.ToLower();
-			switch (extension)
-			{
-				case ".png":
-					this.chart1.Export.Image.PNG.Save(outFile);
-					break;
-
-				case ".jpg":
-				case ".jpeg":
-					this.chart1.Export.Image.JPEG.Save(outFile);
-					break;
-
-				case ".tif":
-				case ".tiff":
-					this.chart1.Export.Image.TIFF.Save(outFile);
-					break;
-
-				case ".gif":
-					this.chart1.Export.Image.GIF.Save(outFile);
-					break;
-
-				case ".bmp":
-					this.chart1.Export.Image.Bitmap.Save(outFile);
-					break;
-
-				case ".pdf":
-					this.chart1.Export.Image.PDF.Save(outFile);
-					break;
-
-				case ".emf":
-					this.chart1.Export.Image.Metafile.Save(outFile);
-					break;
-
-				case ".eps":
-					this.chart1.Export.Image.EPS.Save(outFile);
-					break;
-
-				case ".svg":
-					this.chart1.Export.Image.SVG.Save(outFile);
-					break;
-			}
-
-			this.chart1.Graphics3D.BufferStyle = bs;
 		}
 
 		private void miPrint_Click(object sender, EventArgs e)

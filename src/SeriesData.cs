@@ -166,9 +166,16 @@ namespace LANNOLOR.Chart
             if (seriesData == null)
                 return false;
 
-            // GetHashCode is not overridden to match, so equal instances may hash differently in
-            // dictionaries and hash sets.
             return Name == seriesData.Name && Index == seriesData.Index;
+        }
+
+        /// <summary>
+        /// Returns a hash code from Name and Index, the same parts that <see cref="Equals"/> compares.
+        /// </summary>
+        /// <returns>A hash code for this instance.</returns>
+        public override int GetHashCode()
+        {
+            return (Name == null ? 0 : Name.GetHashCode()) ^ Index;
         }
     }
 }

@@ -37,8 +37,14 @@ namespace LANNOLOR.Chart
             get { return _chartStyle; }
             set
             {
-                // Handlers on a replaced ChartStyle stay attached, so the old object can still
-                // raise GridStyleChanged, LegendChanged and PanelStyleChanged.
+                // A replaced ChartStyle no longer raises GridStyleChanged, LegendChanged and
+                // PanelStyleChanged.
+                if (_chartStyle != null)
+                {
+                    _chartStyle.GridStyle.PropertyChanged -= GridStyle_PropertyChanged;
+                    _chartStyle.Legend.PropertyChanged -= Legend_PropertyChanged;
+                    _chartStyle.Panel.PropertyChanged -= Panel_PropertyChanged;
+                }
                 _chartStyle = value;
 
                 // A null ChartStyle is stored but gets no subscriptions.

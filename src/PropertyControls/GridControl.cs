@@ -33,11 +33,12 @@ namespace LANNOLOR.Chart.PropertyControls
             get { return _stylePresenter; }
             set
             {
+                // A replaced presenter no longer updates these controls.
+                if (_stylePresenter != null)
+                    _stylePresenter.GridStyleChanged -= _timeSeriesStylePresenter_GridStyleChanged;
                 _stylePresenter = value;
                 if (_stylePresenter == null)
                     return;
-                // Each assignment adds a handler to the new presenter; the handler is not removed
-                // from a presenter that is set earlier.
                 _stylePresenter.GridStyleChanged += _timeSeriesStylePresenter_GridStyleChanged;
                 UpdateControls();
             }

@@ -31,6 +31,11 @@ namespace LANNOLOR.Chart.PropertyControls
             get { return _stylePresenter; }
             set
             {
+                if (_stylePresenter != null)
+                {
+                    _stylePresenter.ChartStyle.SeriesStyleCollection.CollectionChanged -= SeriesStyleCollection_CollectionChanged;
+                    _stylePresenter.SeriesStyleCurrentChanged -= StylePresenter_SeriesStyleCurrentChanged;
+                }
                 _stylePresenter = value;
                 if (_stylePresenter == null)
                     return;

@@ -30,6 +30,8 @@ namespace LANNOLOR.Chart.PropertyControls
             get { return _stylePresenter; }
             set
             {
+                if (_stylePresenter != null)
+                    _stylePresenter.LegendChanged -= StylePresenter_LegendChanged;
                 _stylePresenter = value;
                 if (_stylePresenter == null)
                     return;

@@ -24,12 +24,13 @@ namespace LANNOLOR.Chart.PropertyControls
             get { return _stylePresenter; }
             set
             {
+                // The style of a replaced presenter no longer updates these controls.
+                if (_stylePresenter != null)
+                    _stylePresenter.ChartStyle.PropertyChanged -= ChartStyle_PropertyChanged;
                 _stylePresenter = value;
                 // A null presenter leaves the controls showing whatever they held before.
                 if (_stylePresenter == null)
                     return;
-                // The handler is attached to whichever presenter is assigned, and nothing here
-                // detaches it from a previous presenter when another one replaces it.
                 _stylePresenter.ChartStyle.PropertyChanged += ChartStyle_PropertyChanged;
                 UpdateControls();
             }
@@ -102,21 +103,23 @@ namespace LANNOLOR.Chart.PropertyControls
 
         private void ButtonEditTitleFont_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            var dlg = new FontDialog();
-            dlg.Font = StylePresenter.ChartStyle.TitleFont;
+            using (var dlg = new FontDialog())
+            {
+                dlg.Font = StylePresenter.ChartStyle.TitleFont;
 
-            // Cancelling the dialog leaves both the chart style and the button unchanged.
-            if (dlg.ShowDialog() != DialogResult.OK)
-                return;
+                // Cancelling the dialog leaves both the chart style and the button unchanged.
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return;
 
-            Font f = dlg.Font;
+                Font f = dlg.Font;
 
-            // The style is updated before the button font, so a PropertyChanged refresh runs first
-            // and the button ends up with the chosen family at its own size.
-            StylePresenter.ChartStyle.TitleFont = f;
+                // The style is updated before the button font, so a PropertyChanged refresh runs first
+                // and the button ends up with the chosen family at its own size.
+                StylePresenter.ChartStyle.TitleFont = f;
 
-            float size = ((ButtonEdit)sender).Font.Size;
-            ((ButtonEdit)sender).Font = new Font(f.Name, size, f.Style, f.Unit);
+                float size = ((ButtonEdit)sender).Font.Size;
+                ((ButtonEdit)sender).Font = new Font(f.Name, size, f.Style, f.Unit);
+            }
         }
 
         private void CheckEditSubtitleVisible_CheckedChanged(object sender, EventArgs e)
@@ -134,18 +137,20 @@ namespace LANNOLOR.Chart.PropertyControls
 
         private void ButtonEditSubtitleFont_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            var dlg = new FontDialog();
-            dlg.Font = StylePresenter.ChartStyle.SubTitleFont;
+            using (var dlg = new FontDialog())
+            {
+                dlg.Font = StylePresenter.ChartStyle.SubTitleFont;
 
-            if (dlg.ShowDialog() != DialogResult.OK)
-                return;
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return;
 
-            Font f = dlg.Font;
+                Font f = dlg.Font;
 
-            StylePresenter.ChartStyle.SubTitleFont = f;
+                StylePresenter.ChartStyle.SubTitleFont = f;
 
-            float size = ((ButtonEdit)sender).Font.Size;
-            ((ButtonEdit)sender).Font = new Font(f.Name, size, f.Style, f.Unit);
+                float size = ((ButtonEdit)sender).Font.Size;
+                ((ButtonEdit)sender).Font = new Font(f.Name, size, f.Style, f.Unit);
+            }
         }
 
         #endregion Eventhandlers

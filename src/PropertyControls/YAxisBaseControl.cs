@@ -43,6 +43,10 @@ namespace LANNOLOR.Chart.PropertyControls
                 if (_stylePresenter == null)
                     return;
 
+                // The range boxes stop following the chart of a replaced presenter.
+                if (ParentChart != null)
+                    ParentChart.PanOrZoomed -= ParentChart_PanOrZoomed;
+
 				ParentChart = _stylePresenter.ParentChart as ChartControl;
 
                 if (ParentChart != null)
@@ -62,6 +66,8 @@ namespace LANNOLOR.Chart.PropertyControls
             get { return _yaxis; }
             set
             {
+                if (_yaxis != null)
+                    _yaxis.PropertyChanged -= Yaxis_PropertyChanged;
                 _yaxis = value;
                 if (_yaxis == null)
                     return;
@@ -178,6 +184,8 @@ namespace LANNOLOR.Chart.PropertyControls
                     // 3 gives the mask "n3".
                     textEditIntervalFrom.Properties.Mask.EditMask = "n" + _yaxis.LabelDecimalCount;
                     textEditIntervalTo.Properties.Mask.EditMask = "n" + _yaxis.LabelDecimalCount;
+                    spinEditTickmarksMajorSpan.Properties.Mask.EditMask = "n" + _yaxis.LabelDecimalCount;
+                    spinEditDecimals.Value = _yaxis.LabelDecimalCount;
                     break;
                 case "LabelUse1000Separator":
                     checkEdit1000Separator.Checked = _yaxis.LabelUse1000Separator;
@@ -185,7 +193,7 @@ namespace LANNOLOR.Chart.PropertyControls
                 case "TitleVisible":
                     bool visible = _yaxis.TitleVisible;
                     checkEditTitleVisible.Checked = visible;
-                    textEditTitleText.Enabled = visible;
+                    textEditTitleText.Enabled = visible && _yaxis.TitleUserDefined;
                     buttonEditTitleFont.Enabled = visible;
                     break;
                 case "TitleUserDefined":
@@ -276,10 +284,10 @@ namespace LANNOLOR.Chart.PropertyControls
         #region Event handlers
         private void TextEditIntervalFrom_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            var str = e.NewValue.ToString();
+            var str = Convert.ToString(e.NewValue, CultureInfo.InvariantCulture);
             double value;
-            // Typed text is parsed with the invariant culture. Text that does not parse cancels
-            // the change, so the box keeps its previous value.
+            // A number is formatted and typed text parsed with the invariant culture. Text that
+            // does not parse cancels the change, so the box keeps its previous value.
             if (double.TryParse(str, NumberStyles.Any, CultureInfo.InvariantCulture, out value))
             {
                 // Only a real change is written to the axis and redraws the chart extent, which
@@ -298,7 +306,7 @@ namespace LANNOLOR.Chart.PropertyControls
 
         private void TextEditIntervalTo_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            var str = e.NewValue.ToString();
+            var str = Convert.ToString(e.NewValue, CultureInfo.InvariantCulture);
 
             double value;
             // Same rule as the From box: invariant parse, cancel on failure, and write only on a
@@ -395,13 +403,15 @@ namespace LANNOLOR.Chart.PropertyControls
         private void ButtonEditLabelFont_Properties_Click(object sender, EventArgs e)
         {
             // The dialog opens on the axis font. On cancel, nothing changes.
-            FontDialog fontDialog = new FontDialog { Font = _yaxis.LabelFont };
-            if (fontDialog.ShowDialog() == DialogResult.OK)
+            using (FontDialog fontDialog = new FontDialog { Font = _yaxis.LabelFont })
             {
-                var font = fontDialog.Font;
-                _yaxis.LabelFont = font;
-                var size = ((ButtonEdit)sender).Font.Size;
-                ((ButtonEdit)sender).Font = new Font(font.Name, size, font.Style, font.Unit);
+                if (fontDialog.ShowDialog() == DialogResult.OK)
+                {
+                    var font = fontDialog.Font;
+                    _yaxis.LabelFont = font;
+                    var size = ((ButtonEdit)sender).Font.Size;
+                    ((ButtonEdit)sender).Font = new Font(font.Name, size, font.Style, font.Unit);
+                }
             }
         }
 
@@ -446,13 +456,15 @@ namespace LANNOLOR.Chart.PropertyControls
         {
             // Same as the label font: the axis gets the chosen font, and the button keeps its own
             // size.
-            FontDialog fontDialog = new FontDialog { Font = _yaxis.TitleFont };
-            if (fontDialog.ShowDialog() == DialogResult.OK)
+            using (FontDialog fontDialog = new FontDialog { Font = _yaxis.TitleFont })
             {
-                var font = fontDialog.Font;
-                _yaxis.TitleFont = font;
-                var size = ((ButtonEdit)sender).Font.Size;
-                ((ButtonEdit)sender).Font = new Font(font.Name, size, font.Style, font.Unit);
+                if (fontDialog.ShowDialog() == DialogResult.OK)
+                {
+                    var font = fontDialog.Font;
+                    _yaxis.TitleFont = font;
+                    var size = ((ButtonEdit)sender).Font.Size;
+                    ((ButtonEdit)sender).Font = new Font(font.Name, size, font.Style, font.Unit);
+                }
             }
         }
         #endregion

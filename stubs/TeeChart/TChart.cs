@@ -37,6 +37,7 @@ namespace Steema.TeeChart
 
         public int Count => list.Count;
         public Series this[int index] => list[index];
+        public int IndexOf(Series series) => list.IndexOf(series);
 
         /// <summary>Adds the series unless it is already in the chart.</summary>
         public void Add(Series series)

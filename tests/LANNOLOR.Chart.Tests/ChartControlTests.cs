@@ -41,11 +41,18 @@ namespace LANNOLOR.Chart.Tests
             Assert.Equal(data.YValues[4], line.YValues[4]);
             Assert.Equal("Flow []", line.Title);
             Assert.True(line.ShowInLegend);
+            // The replotted line's style takes the place of its old one.
+            Assert.Equal(new[] { 0, 1 }, Upper.ChartStyle.SeriesStyleCollection.Select(s => s.DrawingIndex));
         }
 
         [Fact]
         public void FullExtentShowsTheDataAndEmptiesTheHistory()
         {
+            // Neither a gap nor a series without points counts as data.
+            var gap = Data("Gap", 2, 10, 20, 5);
+            gap.YValues[0] = gap.NullValue;
+            Upper.PlotSeries(gap, null);
+            Upper.PlotSeries(new SeriesData { Name = "Empty" }, null);
             Upper.Chart.Zoom.ZoomPercent(150);
             Click(Upper, "Zoom to full extent");
 

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -80,6 +82,12 @@ namespace LANNOLOR.Chart.Tests
             Find<TextEdit>(titles, "textEditSubtitleText").Text = "Station 4";
             Assert.True(Upper.Chart.SubHeader.Visible);
             Assert.Equal("Station 4", Upper.Chart.SubHeader.Text);
+
+            // A tab given no presenter is left alone by later changes of the style.
+            titles.StylePresenter = null;
+            Upper.ChartStyle.TitleText = "Levels";
+            Assert.Equal("Levels", Upper.Chart.Header.Text);
+            Assert.Equal("Water levels", Find<TextEdit>(titles, "textEditTitleText").Text);
         }
 
         [Fact]
@@ -97,6 +105,16 @@ namespace LANNOLOR.Chart.Tests
             Assert.False(Upper.ChartStyle.YAxisList[0].GridHorizontalLinesVisible);
             Assert.False(Upper.Chart.Axes.Left.Grid.Visible);
             Assert.True(Upper.Chart.Axes.Bottom.Grid.Visible);
+
+            // A presenter given another style (or none) passes on no change of the old one's grid.
+            var presenter = _propertyControl.StylePresenter;
+            var passedOn = 0;
+            presenter.GridStyleChanged += (sender, e) => passedOn++;
+            presenter.ChartStyle = null;
+            Upper.ChartStyle.GridStyle.LineWidth = 2;
+            presenter.ChartStyle = new ChartStyle();
+            Upper.ChartStyle.GridStyle.LineWidth = 1;
+            Assert.Equal(0, passedOn);
         }
 
         [Fact]
@@ -122,6 +140,19 @@ namespace LANNOLOR.Chart.Tests
             // Text that is no number is refused.
             from.EditValue = "abc";
             Assert.Equal(60, Upper.ChartStyle.YAxisList[0].IntervalFrom);
+
+            // A number in the box is read alike under a culture with a decimal comma.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                from.EditValue = 62.5;
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(62.5, Upper.Chart.Axes.Left.Minimum);
         }
 
         [Fact]
