@@ -312,13 +312,13 @@ namespace LANNOLOR.Chart
 			// and the newly built form is left unshown.
 			foreach (var form in Application.OpenForms)
 			{
-				var propertyForm4Title = form as PropertyForm;
-				if (propertyForm4Title == null) continue;
-				if (propertyForm4Title.WindowState == FormWindowState.Minimized)
+				var openPropertyForm = form as PropertyForm;
+				if (openPropertyForm == null) continue;
+				if (openPropertyForm.WindowState == FormWindowState.Minimized)
 				{
-					propertyForm4Title.WindowState = FormWindowState.Normal;
+					openPropertyForm.WindowState = FormWindowState.Normal;
 				}
-				propertyForm4Title.Activate();
+				openPropertyForm.Activate();
 				isFormFound = true;
 				break;
 			}
@@ -370,8 +370,8 @@ namespace LANNOLOR.Chart
 		public ZoomSnapshot GetDataMinMaxSnapshot()
 		{
 			int numberOfSeriesNotVisible = 0;
-			double xUpperBoundSmallestSeries = double.MaxValue;
-			double xLowerBoundLargestSeries = double.MinValue;
+			double xMin = double.MaxValue;
+			double xMax = double.MinValue;
 			double leftYMin = double.MaxValue;
 			double leftYMax = double.MinValue;
 			double rightYMin = double.MaxValue;
@@ -395,8 +395,8 @@ namespace LANNOLOR.Chart
 					continue;
 				}
 
-				xUpperBoundSmallestSeries = Math.Min(xUpperBoundSmallestSeries, seriesData.XValues.Min());
-				xLowerBoundLargestSeries = Math.Max(xLowerBoundLargestSeries, seriesData.XValues.Max());
+				xMin = Math.Min(xMin, seriesData.XValues.Min());
+				xMax = Math.Max(xMax, seriesData.XValues.Max());
 
 				// Series on any other vertical axis only widen the X range.
 				switch (dataLine.VertAxis)
@@ -420,8 +420,8 @@ namespace LANNOLOR.Chart
 				//Zoom.HistorySteps.Add only if Series.Count > 0. But the axes of Chart start from 0 and ends at 1.
 				leftYMin = chart1.Axes.Left.MinYValue;
 				leftYMax = chart1.Axes.Left.MaxYValue;
-				xUpperBoundSmallestSeries = chart1.Axes.Bottom.MinXValue;
-				xLowerBoundLargestSeries = chart1.Axes.Bottom.MaxXValue;
+				xMin = chart1.Axes.Bottom.MinXValue;
+				xMax = chart1.Axes.Bottom.MaxXValue;
 				rightYMin = chart1.Axes.Right.MinYValue;
 				rightYMax = chart1.Axes.Right.MaxYValue;
 				return new ZoomSnapshot
@@ -429,8 +429,8 @@ namespace LANNOLOR.Chart
 					AxesMinMax =
 						new[]
 						{
-							leftYMin, leftYMax, xUpperBoundSmallestSeries, xLowerBoundLargestSeries,
-							rightYMin, rightYMax, xUpperBoundSmallestSeries, xLowerBoundLargestSeries
+							leftYMin, leftYMax, xMin, xMax,
+							rightYMin, rightYMax, xMin, xMax
 						}
 				};
 			}
@@ -441,8 +441,8 @@ namespace LANNOLOR.Chart
 			{
 				AxesMinMax = new[]
 				{
-					leftYMin, leftYMax, xUpperBoundSmallestSeries, xLowerBoundLargestSeries, rightYMin,
-					rightYMax, xUpperBoundSmallestSeries, xLowerBoundLargestSeries
+					leftYMin, leftYMax, xMin, xMax, rightYMin,
+					rightYMax, xMin, xMax
 				}
 			};
 		}
@@ -926,32 +926,32 @@ namespace LANNOLOR.Chart
 
 		private void Legend_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			var tchartLegend = this.ChartStyle.Legend;
+			var legend = this.ChartStyle.Legend;
 
 			switch (e.PropertyName)
 			{
 				case "Visible":
-					this.Chart.Legend.Visible = tchartLegend.Visible;
+					this.Chart.Legend.Visible = legend.Visible;
 					return;
 				case "ColorizedText":
 					// With series-coloured text off, the font colour is reset to black so the
 					// legend does not keep the series colours.
-					this.Chart.Legend.FontSeriesColor = tchartLegend.ColorizedText;
+					this.Chart.Legend.FontSeriesColor = legend.ColorizedText;
 					if (this.Chart.Legend.FontSeriesColor)
 						return;
 					this.Chart.Legend.Font.Color = Color.Black;
 					return;
 
 				case "Alignment":
-					this.Chart.Legend.Alignment = tchartLegend.Alignment;
+					this.Chart.Legend.Alignment = legend.Alignment;
 					return;
 
 				case "MarginHorizontal":
-					this.Chart.Legend.HorizMargin = tchartLegend.MarginHorizontal;
+					this.Chart.Legend.HorizMargin = legend.MarginHorizontal;
 					return;
 
 				case "MarginVertical":
-					this.Chart.Legend.VertMargin = tchartLegend.MarginVertical;
+					this.Chart.Legend.VertMargin = legend.MarginVertical;
 					return;
 			}
 			throw new ArgumentException(string.Format("Property {0} is not handled", e.PropertyName));
@@ -1164,8 +1164,8 @@ namespace LANNOLOR.Chart
 
 		private void Chart_ChartPanelSizeChanged(object sender, EventArgs e)
 		{
-			foreach (var byNeighbors in this.GetNeighborCharts()) {
-						byNeighbors.SynchronizeBottomAxis(this);
+			foreach (var neighbor in this.GetNeighborCharts()) {
+						neighbor.SynchronizeBottomAxis(this);
 					}
 		}
 
@@ -1177,19 +1177,19 @@ namespace LANNOLOR.Chart
 				return;
 
 			this.RedoList.Clear();
-			foreach (var byNeighbors in this.GetNeighborCharts())
+			foreach (var neighbor in this.GetNeighborCharts())
 			{
 				// When the neighbor already has as many entries as this chart, it recorded a shot
 				// for this same change (for example through its own Zoomed event), so that shot is
 				// dropped before the synchronized one is added and both histories keep one step
 				// per change.
-				if (byNeighbors.HistorySteps.Count == this.HistorySteps.Count)
+				if (neighbor.HistorySteps.Count == this.HistorySteps.Count)
 				{
-					byNeighbors.PopHistory();
+					neighbor.PopHistory();
 				}
-				byNeighbors.SynchronizeBottomAxis(this);
-				byNeighbors.SaveShot2History();
-				byNeighbors.RedoList.Clear();
+				neighbor.SynchronizeBottomAxis(this);
+				neighbor.SaveShot2History();
+				neighbor.RedoList.Clear();
 			}
 		}
 
@@ -1213,13 +1213,12 @@ namespace LANNOLOR.Chart
 				}
 				//It is not clear why this "BufferStyle = BufferStyle.None" is needed but the resulting PNG is missing pixels with
 				//the backgroundcolor of the plot surface in some places (i.e. transparent where it should have a color)
-				var bs = this.chart1.Graphics3D.BufferStyle;
+				var bufferStyle = this.chart1.Graphics3D.BufferStyle;
 				this.chart1.Graphics3D.BufferStyle = BufferStyle.None;
 				var outFile = dialog.FileName;
-				var fInfo = new FileInfo(outFile);
 				// The extension chosen in the dialog selects the exporter; an unmatched extension
 				// writes nothing.
-				var extension = fInfo.Extension.ToLower();
+				var extension = new FileInfo(outFile).Extension.ToLower();
 				// The buffer style is restored even when an export fails.
 				try
 				{
@@ -1266,7 +1265,7 @@ namespace LANNOLOR.Chart
 				}
 				finally
 				{
-					this.chart1.Graphics3D.BufferStyle = bs;
+					this.chart1.Graphics3D.BufferStyle = bufferStyle;
 				}
 			}
 		}
