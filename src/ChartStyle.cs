@@ -332,9 +332,7 @@ namespace LANNOLOR.Chart
             // here keep their settings; the list length never changes.
             foreach (var yaxis in style.YAxisList)
             {
-                // Loop variable copied into a local before the lambda captures it.
-                var yaxis1 = yaxis;
-                foreach (var item in YAxisList.Where(y2 => y2.Name == yaxis1.Name))
+                foreach (var item in YAxisList.Where(y => y.Name == yaxis.Name))
                 {
                     item.Assign(yaxis);
                 }

@@ -47,21 +47,21 @@ namespace LANNOLOR.Chart
         /// Assigns a SeriesStyle instance to a StyleAppearance instance.
         /// </summary>
         /// <param name="styleAppearance">StyleAppearance instance.</param>
-        /// <param name="timeSeriesStyle">TimeSeriesStyle instance.</param>
-        public static void Assign(this IStyleAppearance styleAppearance, SeriesStyle timeSeriesStyle)
+        /// <param name="seriesStyle">SeriesStyle instance.</param>
+        public static void Assign(this IStyleAppearance styleAppearance, SeriesStyle seriesStyle)
         {
-            ((IStyleAppearanceBase)styleAppearance).Visible = timeSeriesStyle.LineVisible;
+            styleAppearance.Visible = seriesStyle.LineVisible;
             // Unlike AsStyleAppearance, an empty title is copied as is, with no fallback to the
             // name; Name and DrawingIndex are left untouched.
-            styleAppearance.Title = timeSeriesStyle.TitleText;
-            styleAppearance.LineColor = timeSeriesStyle.LineColor;
-            styleAppearance.DashStyle = timeSeriesStyle.LineStyle;
-            styleAppearance.Width = timeSeriesStyle.LineWidth;
-            styleAppearance.ShowMarker = timeSeriesStyle.PointerVisible;
-            styleAppearance.MarkerSize = timeSeriesStyle.PointerSize;
-            styleAppearance.MarkerStyle = AsPointStyle(timeSeriesStyle.PointerStyle);
-            styleAppearance.MarkerColor = timeSeriesStyle.PointerColor;
-            styleAppearance.MarkerFillStyle = AsPointFillStyle(timeSeriesStyle.PointerFillStyle);
+            styleAppearance.Title = seriesStyle.TitleText;
+            styleAppearance.LineColor = seriesStyle.LineColor;
+            styleAppearance.DashStyle = seriesStyle.LineStyle;
+            styleAppearance.Width = seriesStyle.LineWidth;
+            styleAppearance.ShowMarker = seriesStyle.PointerVisible;
+            styleAppearance.MarkerSize = seriesStyle.PointerSize;
+            styleAppearance.MarkerStyle = AsPointStyle(seriesStyle.PointerStyle);
+            styleAppearance.MarkerColor = seriesStyle.PointerColor;
+            styleAppearance.MarkerFillStyle = AsPointFillStyle(seriesStyle.PointerFillStyle);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace LANNOLOR.Chart
                 DrawingIndex = styleAppearance.DrawingIndex,
                 TitleText = styleAppearance.Title,
                 TitleVisible = styleAppearance.Title != styleAppearance.Name,
-                LineVisible = ((IStyleAppearanceBase)styleAppearance).Visible,
+                LineVisible = styleAppearance.Visible,
                 LineStyle = styleAppearance.DashStyle,
                 LineColor = styleAppearance.LineColor,
                 LineWidth = styleAppearance.Width,

@@ -48,27 +48,27 @@ namespace LANNOLOR.Chart
 
             var chartStyle = new ChartStyle();
 
-            var gridDictionary = commonLayoutManager["Chart", "ChartStyle"] as Dictionary<string, object>;
+            var chartDictionary = commonLayoutManager["Chart", "ChartStyle"] as Dictionary<string, object>;
 
             // When the section is missing or not a Dictionary<string, object>, the default
             // ChartStyle is returned unchanged.
-            if (gridDictionary != null)
+            if (chartDictionary != null)
             {
                 // Reads index each key directly, so a file whose ChartStyle entry lacks any of
                 // these six keys throws KeyNotFoundException rather than keeping the default.
-                chartStyle.TitleVisible = Convert.ToBoolean(gridDictionary["TitleVisible"]);
+                chartStyle.TitleVisible = Convert.ToBoolean(chartDictionary["TitleVisible"]);
 
-                chartStyle.TitleText = Convert.ToString(gridDictionary["TitleText"]);
+                chartStyle.TitleText = Convert.ToString(chartDictionary["TitleText"]);
 
                 // A direct cast, unlike the Convert calls: a stored value that is not a Font
                 // throws InvalidCastException, while a null value gives a null font.
-                chartStyle.TitleFont = (System.Drawing.Font)gridDictionary["TitleFont"];
+                chartStyle.TitleFont = (System.Drawing.Font)chartDictionary["TitleFont"];
 
-                chartStyle.SubTitleVisible = Convert.ToBoolean(gridDictionary["SubTitleVisible"]);
+                chartStyle.SubTitleVisible = Convert.ToBoolean(chartDictionary["SubTitleVisible"]);
 
-                chartStyle.SubTitleText = Convert.ToString(gridDictionary["SubTitleText"]);
+                chartStyle.SubTitleText = Convert.ToString(chartDictionary["SubTitleText"]);
 
-                chartStyle.SubTitleFont = (System.Drawing.Font)gridDictionary["SubTitleFont"];
+                chartStyle.SubTitleFont = (System.Drawing.Font)chartDictionary["SubTitleFont"];
             }
 
             return chartStyle;

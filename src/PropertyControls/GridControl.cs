@@ -35,11 +35,11 @@ namespace LANNOLOR.Chart.PropertyControls
             {
                 // A replaced presenter no longer updates these controls.
                 if (_stylePresenter != null)
-                    _stylePresenter.GridStyleChanged -= _timeSeriesStylePresenter_GridStyleChanged;
+                    _stylePresenter.GridStyleChanged -= StylePresenter_GridStyleChanged;
                 _stylePresenter = value;
                 if (_stylePresenter == null)
                     return;
-                _stylePresenter.GridStyleChanged += _timeSeriesStylePresenter_GridStyleChanged;
+                _stylePresenter.GridStyleChanged += StylePresenter_GridStyleChanged;
                 UpdateControls();
             }
         }
@@ -52,12 +52,11 @@ namespace LANNOLOR.Chart.PropertyControls
             get { return checkedListBoxControl1.Items.Cast<CheckedListBoxItem>().Select(c => c.Description).ToList(); }
             set
             {
-                List<string> nameList = value;
-                if (nameList == null)
+                if (value == null)
                     return;
 
                 checkedListBoxControl1.Items.Clear();
-                foreach (string name in nameList)
+                foreach (string name in value)
                 {
                     checkedListBoxControl1.Items.Add(new CheckedListBoxItem(true, name));
                 }
@@ -75,7 +74,7 @@ namespace LANNOLOR.Chart.PropertyControls
             }
         }
 
-        private void _timeSeriesStylePresenter_GridStyleChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        private void StylePresenter_GridStyleChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             UpdateControls();
         }

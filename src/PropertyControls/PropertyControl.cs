@@ -99,8 +99,7 @@ namespace LANNOLOR.Chart.PropertyControls
             if (saveFileDialog.ShowDialog() != DialogResult.OK)
                 return;
 
-            var cs = _stylePresenter.ChartStyle;
-            PropertyIoHelper.Write(cs, saveFileDialog.FileName);
+            PropertyIoHelper.Write(_stylePresenter.ChartStyle, saveFileDialog.FileName);
         }
 
         private void SimpleButtonReadFile_Click(object sender, EventArgs e)

@@ -231,8 +231,8 @@ namespace LANNOLOR.Chart.PropertyControls
             spinEditTickmarksMinorCount.Properties.Mask.MaskType = MaskType.Numeric;
             spinEditTickmarksMinorCount.Properties.Mask.EditMask = "n0";
             spinEditTickmarksMinorCount.Properties.Mask.UseMaskAsDisplayFormat = true;
-            spinEditTickmarksMinorCount.Properties.MinValue = (decimal)YAxis.TickmarksMinorCountMin;
-            spinEditTickmarksMinorCount.Properties.MaxValue = (decimal)YAxis.TickmarksMinorCountMax;
+            spinEditTickmarksMinorCount.Properties.MinValue = YAxis.TickmarksMinorCountMin;
+            spinEditTickmarksMinorCount.Properties.MaxValue = YAxis.TickmarksMinorCountMax;
 
             spinEditDecimals.Properties.Mask.MaskType = MaskType.Numeric;
             spinEditDecimals.Properties.Mask.EditMask = "n0";
@@ -332,19 +332,19 @@ namespace LANNOLOR.Chart.PropertyControls
             // Inverted extremes, so a name with no matching case leaves From above To.
             double minValue = double.MaxValue;
             double maxValue = double.MinValue;
-            var s = ParentChart.GetDataMinMaxSnapshot();
+            var snapshot = ParentChart.GetDataMinMaxSnapshot();
             // The snapshot stores axis extents as min/max pairs: indices 0 and 1 belong to "Y1",
             // and indices 4 and 5 to "Y2". For any other name, From stays at double.MaxValue and
             // To at double.MinValue.
             switch (_yaxis.Name)
             {
                 case "Y1":
-                    minValue = s.AxesMinMax[0];
-                    maxValue = s.AxesMinMax[1];
+                    minValue = snapshot.AxesMinMax[0];
+                    maxValue = snapshot.AxesMinMax[1];
                     break;
                 case "Y2":
-                    minValue = s.AxesMinMax[4];
-                    maxValue = s.AxesMinMax[5];
+                    minValue = snapshot.AxesMinMax[4];
+                    maxValue = snapshot.AxesMinMax[5];
                     break;
             }
 
@@ -417,8 +417,7 @@ namespace LANNOLOR.Chart.PropertyControls
 
         private void SpinEditDecimals_EditValueChanged(object sender, EventArgs e)
         {
-            var val = (int)((SpinEdit) sender).Value;
-            _yaxis.LabelDecimalCount = val;
+            _yaxis.LabelDecimalCount = (int)((SpinEdit) sender).Value;
             // The major span editor shows the same number of decimals as the labels.
             spinEditTickmarksMajorSpan.Properties.Mask.EditMask = string.Format("n{0}", _yaxis.LabelDecimalCount);
         }
