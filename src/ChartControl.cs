@@ -848,8 +848,7 @@ namespace LANNOLOR.Chart
 					return;
 
 				case "TitleFont":
-					this.Chart.Header.Font = new ChartFont(this.Chart.Chart,
-						this.ChartStyle.TitleFont) { SizeFloat = this.ChartStyle.TitleFont.Size };
+					this.Chart.Header.Font = this.ChartFontOf(this.ChartStyle.TitleFont);
 					this.Chart.Header.Invalidate();
 					return;
 
@@ -862,8 +861,7 @@ namespace LANNOLOR.Chart
 					return;
 
 				case "SubTitleFont":
-					this.Chart.SubHeader.Font = new ChartFont(this.Chart.Chart,
-						this.ChartStyle.SubTitleFont) { SizeFloat = this.ChartStyle.SubTitleFont.Size };
+					this.Chart.SubHeader.Font = this.ChartFontOf(this.ChartStyle.SubTitleFont);
 					this.Chart.SubHeader.Invalidate();
 					return;
 
